@@ -1,6 +1,6 @@
 namespace GalroLor
 {
-    static class Filter
+    static partial class Filter
     {
         /// <summary>
         /// Função quer aplica um FIR genérico ao sinal de entrada
