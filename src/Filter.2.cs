@@ -1,3 +1,5 @@
+using System;
+
 namespace GalroLor
 {
     static partial class Filter
@@ -10,15 +12,16 @@ namespace GalroLor
         /// <param name="coeffTable">Tabela de coeficientes a aplicar</param>
         public static byte[] GenericFIR(byte[] inputData, byte[] previousData, double[] coeffTable)
         {
-            double[] inputAud = new double[2 * inputData.Length];            //array com o audio de entrada totalmente processado
+            double[] inputAud = new double[previousData.Length + inputData.Length]; //array com o audio de entrada totalmente processado
             double[] outputAud = new double[inputData.Length];               //array com audio de saída ainda não processado
             byte[] soundFinal = new byte[inputData.Length];                  //array com o audio final filtrado
 
+            for (int i = 0; i < previousData.Length; i++)
+                inputAud[i] = previousData[i] - 127;
             for (int i = 0; i < inputData.Length; i++)                      //passa o audio todo para o array FIR que serve ao filtro
             {
-                // Both arrays are read with the same index, so previousData must be at least as
-                // long as inputData. Subtracting 127 centres the unsigned samples near zero.
-                inputAud[i] = previousData[i] - 127;
+                // The whole previous block goes first, then the current one. Subtracting 127
+                // centres the unsigned samples near zero.
                 inputAud[previousData.Length + i] = inputData[i] - 127;
             }
 
@@ -31,8 +34,8 @@ namespace GalroLor
                     // previousData, which is why consecutive blocks join without gaps.
                     outputAud[j] += (inputAud[previousData.Length + j - z]) * coeffTable[z]; //Convolução do espetro do som pelos coeficientes indicados
                 }
-                // The cast does not clamp, so sums outside 0 to 255 do not saturate.
-                soundFinal[j] = (byte)(outputAud[j] + 127);        //Volta converter o som a valores entre 0 e 255
+                // Sums outside 0 to 255 saturate at the ends.
+                soundFinal[j] = (byte)Math.Clamp(outputAud[j] + 127, 0, 255);        //Volta converter o som a valores entre 0 e 255
             }
 
             return soundFinal;
