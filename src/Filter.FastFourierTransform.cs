@@ -20,7 +20,7 @@ namespace GalroLor
             double[] outputImag = new double[0];
             double[] outputData = new double[(inputData.Length)];
             //инициализация объекта для выполнения преобразования Фурье
-            RealFourierTransformation fft = new RealFourierTransformation(); ;
+            RealFourierTransformation fft = new RealFourierTransformation();
             //преобразование байтового массива в double
             for (int i = 0; i < inputData.Length; i++)
                 outputDataRe[i] = ((double)inputData[i]);
